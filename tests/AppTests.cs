@@ -1,0 +1,6 @@
+namespace WP7_GettingStartedWithSqlCe.Tests
+{
+    public class AppTests
+    {
+    }
+}
