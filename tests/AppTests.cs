@@ -1,6 +1,10 @@
+using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Windows;
 using WP7_GettingStartedWithSqlCe.Database;
+using WP7_GettingStartedWithSqlCe.Model;
 using Xunit;
 
 namespace WP7_GettingStartedWithSqlCe.Tests
@@ -30,6 +34,38 @@ namespace WP7_GettingStartedWithSqlCe.Tests
             new App();
 
             AssertSeeded();
+        }
+
+        [Fact]
+        public void StartListsTheEpisodesOnTheMainPage()
+        {
+            var console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                Start.Program.Main();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            var app = (App)Application.Current;
+            Assert.Same(app.RootFrame, app.RootVisual);
+            var viewModel = Assert.IsType<MainPageViewModel>(Assert.IsType<MainPage>(app.RootFrame.Content).DataContext);
+            Assert.Equal(Names, viewModel.Episodes.Select(e => e.Name));
+            Assert.Equal(Names, output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        [Fact]
+        public void SettingEpisodesTellsTheListBox()
+        {
+            var app = new App();
+            app.RootFrame.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+            var viewModel = (MainPageViewModel)((MainPage)app.RootFrame.Content).DataContext;
+
+            Assert.PropertyChanged(viewModel, "Episodes", () => viewModel.Episodes = new ObservableCollection<Episode>());
         }
 
         private static void AssertSeeded()

@@ -8,9 +8,33 @@ namespace Microsoft.Phone.Controls
 {
     public class PhoneApplicationFrame : UIElement
     {
+        public object Content { get; private set; }
+
         public event EventHandler<NavigationEventArgs> Navigated;
 
         public event EventHandler<NavigationFailedEventArgs> NavigationFailed;
+
+        // Makes the page class that the .xaml is named for, from the app's assembly, as the phone does.
+        public void Navigate(Uri source)
+        {
+            try
+            {
+                var app = Application.Current.GetType();
+                var page = app.Namespace + source.OriginalString.Replace(".xaml", "").Replace('/', '.');
+                Content = Activator.CreateInstance(app.Assembly.GetType(page, true));
+            }
+            catch (Exception)
+            {
+                var failed = new NavigationFailedEventArgs();
+                NavigationFailed?.Invoke(this, failed);
+                if (!failed.Handled)
+                {
+                    throw;
+                }
+                return;
+            }
+            Navigated?.Invoke(this, new NavigationEventArgs());
+        }
     }
 
     public class PhoneApplicationPage : UIElement
