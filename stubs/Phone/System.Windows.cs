@@ -1,14 +1,11 @@
 // Stand-in for the Windows Phone 7.1 runtime's System.Windows (Silverlight), which exists only on the phone:
 // just the members that the app and the start call.
-using System;
 using System.Windows.Interop;
 
 namespace System.Windows
 {
     public class Application
     {
-        private readonly SilverlightHost _host = new SilverlightHost();
-
         public Application()
         {
             Current = this;
@@ -16,7 +13,7 @@ namespace System.Windows
 
         public static Application Current { get; private set; }
 
-        public SilverlightHost Host => _host;
+        public SilverlightHost Host { get; } = new SilverlightHost();
 
         public UIElement RootVisual { get; set; }
 
