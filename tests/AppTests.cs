@@ -72,11 +72,13 @@ namespace WP7_GettingStartedWithSqlCe.Tests
         {
             using (var dataContext = new VeldevelDataContext())
             {
-                Assert.Equal(new[] { "Some Tag 1", "Some Tag 2" }, dataContext.EpisodeTags.OrderBy(t => t.Id).Select(t => t.TagName));
+                var tagNames = new[] { "Some Tag 1", "Some Tag 2" };
+                Assert.Equal(tagNames, dataContext.EpisodeTags.Where(t => t.Id <= 2).OrderBy(t => t.Id).Select(t => t.TagName));
                 var episodes = dataContext.Episodes.OrderBy(e => e.Id).ToList();
                 Assert.Equal(Enumerable.Range(0, 1000), episodes.Select(e => e.Id));
                 Assert.Equal(Enumerable.Range(0, 1000), episodes.Select(e => e.Number));
                 Assert.Equal(Names, episodes.Select(e => e.Name));
+                Assert.All(episodes, e => Assert.Equal(tagNames, e.EpisodeTags.OrderBy(t => t.Id).Select(t => t.TagName)));
             }
         }
     }

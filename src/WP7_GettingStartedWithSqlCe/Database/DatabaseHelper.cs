@@ -24,7 +24,11 @@ namespace WP7_GettingStartedWithSqlCe.Database
                     Id = i, 
                     Number = i, 
                     Name = string.Format("Some Catchy Title for Episode # {0}", i),
-                    EpisodeTags = new EntitySet<EpisodeTag> { firstEpisodeTag, secondEpisodeTag }
+                    EpisodeTags = new EntitySet<EpisodeTag>
+                    {
+                        new EpisodeTag { Id = 2 * i + 3, TagName = firstEpisodeTag.TagName, _episodeId = i },
+                        new EpisodeTag { Id = 2 * i + 4, TagName = secondEpisodeTag.TagName, _episodeId = i }
+                    }
                 });
             }
 
