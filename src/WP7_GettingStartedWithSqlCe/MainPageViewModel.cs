@@ -33,7 +33,7 @@ namespace WP7_GettingStartedWithSqlCe
             // This is just forcing a deep load on the current implementation
             // The default behaviour is to lazy load when the EpisodeTags property is accessed.
             var firstEpisode = Episodes.First();
-            var episodeTaggCount = firstEpisode.EpisodeTags.Count;
+            var episodeTagCount = firstEpisode.EpisodeTags.Count;
         }
     }
 }
